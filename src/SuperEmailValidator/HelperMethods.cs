@@ -1,0 +1,85 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+
+namespace SuperEmailValidator
+{
+    public class HelperMethods
+    {
+        public string Decode(string encodedData)
+        {
+            byte[] encodedDataAsBytes = Convert.FromBase64String(encodedData);
+            // ASCIIEncoding.UTF8 is the inherited Encoding.UTF8, so bytes are read as UTF-8,
+            // matching Encode. Input that is not valid Base64 throws FormatException.
+            return System.Text.ASCIIEncoding.UTF8.GetString(encodedDataAsBytes);
+        }
+
+        public string Encode(string s)
+        {
+            byte[] encbuff = System.Text.ASCIIEncoding.UTF8.GetBytes(s);
+            return Convert.ToBase64String(encbuff);
+        }
+
+        /// <summary>
+        /// Objects without an InvokeRequired property fall back to parentControl. Any exception in
+        /// the first attempt lands in the catch, which retries through parentControl; exceptions
+        /// there are swallowed.
+        /// </summary>
+        public void InvokeIfRequired(dynamic control, MethodInvoker action, Control parentControl = null)
+        {
+            try
+            {
+                if (HasMethod(control))
+                {
+                    if (control.InvokeRequired == true)
+                    { control.Invoke(action); }
+                    else
+                    {
+                        action();
+                    }
+                }
+                else
+                {
+                    if (parentControl != null && parentControl.InvokeRequired)
+                    {
+                        parentControl.Invoke(action);
+                    }
+                    else
+                    {
+                        action();
+                    }
+                }
+            }
+            catch{
+                try
+                {
+                    if (parentControl != null && parentControl.InvokeRequired)
+                    {
+                        parentControl.Invoke(action);
+                    }
+                    else
+                    {
+                        action();
+                    }
+                }
+                catch { }
+            }
+        }
+
+        private bool HasMethod(dynamic objectToCheck)
+        {
+            try
+            {
+                Type type = objectToCheck.GetType();
+                return type.GetProperty("InvokeRequired") != null;
+            }
+            catch (Exception)
+            {
+                // Returning true sends the caller down the control path. If that fails, its catch
+                // retries through parentControl.
+                return true;
+            }
+        }
+
+    }
+}
