@@ -12,5 +12,38 @@ namespace SuperEmailValidator.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string HelloDomain {
+            get {
+                return ((string)(this["HelloDomain"]));
+            }
+            set {
+                this["HelloDomain"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string FromEmail {
+            get {
+                return ((string)(this["FromEmail"]));
+            }
+            set {
+                this["FromEmail"] = value;
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string vkey {
+            get {
+                return ((string)(this["vkey"]));
+            }
+        }
     }
 }
