@@ -197,7 +197,7 @@ namespace SuperEmailValidator {
         private void RefreshAd()
         {
             var random = new Random();
-            var adVersion = random.Next(1, 6);
+            var adVersion = random.Next(1, 7);
 
             if (adVersion == 1)
             {
@@ -1150,6 +1150,7 @@ namespace SuperEmailValidator {
             BtnExport.Visible = false;
             BtnViewResuts.Visible = false;
             _validationRunning = true;
+            _validationDone = true;
             BtnImportCSV.Enabled = false;
             BtnImportTxt.Enabled = false;
             BtnStopValidation.Visible = true;
@@ -1158,7 +1159,7 @@ namespace SuperEmailValidator {
             BtnStopValidation.Enabled = false;
             BtnStartValidation.Enabled = false;
             OptionsPanel.Enabled = false;
-            _validateStopwatch.Start();
+            _validateStopwatch.Restart();
             progressBarCatchALL.Visible = true;
             progressBarCatchALL.Value1 = 0;
             // One step per distinct domain in the catch-all scan.
