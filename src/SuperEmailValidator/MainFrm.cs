@@ -1473,7 +1473,11 @@ namespace SuperEmailValidator {
                 {
                     if (!Convert.IsDBNull(dr[i]))
                     {
-                        var value = dr[i].ToString();
+                        // An enum column holds the underlying number, so its name comes from the
+                        // column's type.
+                        var value = dtDataTable.Columns[i].DataType.IsEnum
+                            ? Enum.ToObject(dtDataTable.Columns[i].DataType, dr[i]).ToString()
+                            : dr[i].ToString();
                         if (value != null && value.Contains(','))
                         {
                             value = String.Concat("\"", value, "\"");
@@ -1481,7 +1485,7 @@ namespace SuperEmailValidator {
                         }
                         else
                         {
-                            sw.Write(dr[i].ToString());
+                            sw.Write(value);
                         }
                     }
 
