@@ -71,11 +71,12 @@ namespace Telerik.WinControls.UI
     }
 
     /// <summary>
-    /// A check box whose ToggleState follows CheckState; ToggleStateChanged is raised on every
-    /// change of state, whether by a click or by code setting Checked.
+    /// A check box whose ToggleState follows CheckState; ToggleStateChanged is raised once on every
+    /// change of state, whether by a click or by code setting Checked or CheckState.
     /// </summary>
     public class RadCheckBox : CheckBox, ISupportInitialize
     {
+        private ToggleState _raisedState;
         public event StateChangedEventHandler ToggleStateChanged;
         public string ThemeName { get; set; }
 
@@ -85,9 +86,22 @@ namespace Telerik.WinControls.UI
             set => CheckState = (CheckState) value;
         }
 
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            RaiseToggleStateChanged();
+        }
+
         protected override void OnCheckStateChanged(EventArgs e)
         {
             base.OnCheckStateChanged(e);
+            RaiseToggleStateChanged();
+        }
+
+        private void RaiseToggleStateChanged()
+        {
+            if (ToggleState == _raisedState) return;
+            _raisedState = ToggleState;
             ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
         }
 
