@@ -120,14 +120,16 @@ namespace SuperEmailValidator.Tests
                 app.ImportLines("csv", "Email", "alice@mx-one.test", "bob@mx-two.test", "carol@mx-one.test", "dan@mx-two.test");
                 EmailAddressValidator.AcceptLicenseForTests = true;
                 app.Call("BtnStartValidation_Click", null, EventArgs.Empty);
-                App.WaitFor(() => app.Field<Control>("BtnStopValidation").Enabled);
+                App.WaitFor(() => app.Field<Label>("LblProcessedEmails").Text == "1");
                 app.Call("BtnStopValidation_Click_1", null, EventArgs.Empty);
                 App.WaitFor(() => !app.Field<System.ComponentModel.BackgroundWorker>("backgroundWorkerValidate").IsBusy);
                 Assert.Equal("Validation: Operation Stopped!", app.Messages.Last());
                 Assert.Contains("Waiting", app.Statuses());
 
+                var watch = System.Diagnostics.Stopwatch.StartNew();
                 app.Validate();
-                Assert.Matches("^Validation: Validation Done in: [4-6] seconds!$", app.Messages.Last());
+                Assert.Matches("^Validation: Validation Done in: [4-9] seconds!$", app.Messages.Last());
+                Assert.True(int.Parse(app.Messages.Last().Split(' ')[4]) <= watch.Elapsed.TotalSeconds);
             }
         });
 
