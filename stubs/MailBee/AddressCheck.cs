@@ -123,21 +123,17 @@ namespace MailBee.AddressCheck
         private void VerifyRow(DataTable table, int index, string emailColumn)
         {
             VerifyingEventArgs verifying;
+            string email;
             lock (_eventLock)
             {
                 verifying = new VerifyingEventArgs(table.Rows[index]);
                 Verifying?.Invoke(this, verifying);
+                email = verifying.Row[emailColumn].ToString();
             }
 
             if (!verifying.VerifyIt)
             {
                 return;
-            }
-
-            string email;
-            lock (_eventLock)
-            {
-                email = verifying.Row[emailColumn].ToString();
             }
 
             var result = Verify(email, out var reason);
