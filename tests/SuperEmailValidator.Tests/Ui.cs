@@ -58,7 +58,11 @@ namespace SuperEmailValidator.Tests
         /// <summary>Ends the stand-ins' MailHost, so that the web services and mail servers fail.</summary>
         public static void StopMailHost()
         {
-            Process.Start("pkill", "-f MailHost.exe").WaitForExit();
+            var tmp = Environment.GetEnvironmentVariable("TMPDIR");
+            var pidFile = Path.Combine(string.IsNullOrEmpty(tmp) ? "/tmp" : tmp, "sev-hosts", "mailhost.pid");
+            var mailHost = Process.GetProcessById(int.Parse(File.ReadAllText(pidFile).Trim()));
+            mailHost.Kill();
+            mailHost.WaitForExit();
             _hostOptions = null;
         }
 
