@@ -21,12 +21,15 @@ namespace SuperEmailValidator
         }
 
         /// <summary>
-        /// Objects without an InvokeRequired property fall back to parentControl. Any exception in
-        /// the first attempt lands in the catch, which retries through parentControl; exceptions
-        /// there are swallowed.
+        /// Objects without an InvokeRequired property fall back to parentControl. An exception in
+        /// the first attempt before the action has begun lands in the catch, which retries through
+        /// parentControl. An action that throws is not run again. Exceptions are swallowed.
         /// </summary>
         public void InvokeIfRequired(dynamic control, MethodInvoker action, Control parentControl = null)
         {
+            var actionStarted = false;
+            var givenAction = action;
+            action = delegate { actionStarted = true; givenAction(); };
             try
             {
                 if (HasMethod(control))
@@ -51,6 +54,7 @@ namespace SuperEmailValidator
                 }
             }
             catch{
+                if (actionStarted) return;
                 try
                 {
                     if (parentControl != null && parentControl.InvokeRequired)
