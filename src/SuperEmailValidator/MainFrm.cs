@@ -403,6 +403,7 @@ namespace SuperEmailValidator {
 
         private void ClearCounterValues()
         {
+            _total = 0;
             lblTotalEmails.Text = "0";
             LblProcessedEmails.Text = "0";
             lblValidEmails.Text = "0";
@@ -484,6 +485,7 @@ namespace SuperEmailValidator {
             var header = reader.ReadLine();
             if (header == null)
             {
+                reader.Close();
                 return;
             }
 
@@ -501,6 +503,7 @@ namespace SuperEmailValidator {
             {
                 RadMessageBox.Show(this, "Can't read CSV file!", "Import CSV", MessageBoxButtons.OK,
                     RadMessageIcon.Error);
+                reader.Close();
                 return;
             }
 
@@ -527,6 +530,7 @@ namespace SuperEmailValidator {
                 RadMessageBox.Show(this,
                     "The CVS File Doesn't contain an Email Column, Please Check your file!",
                     "Error Reading CSV", MessageBoxButtons.OK, RadMessageIcon.Error);
+                reader.Close();
                 return;
             }
 

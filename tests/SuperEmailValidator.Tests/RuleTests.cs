@@ -23,7 +23,8 @@ namespace SuperEmailValidator.Tests
                 Assert.Equal(new[] { "ann@mx-one.test", "bob@mx-two.test" }, app.Field<DataTable>("_emailsDataTable").Rows.Cast<DataRow>().Select(row => row["Email"]));
 
                 app.ImportLines("csv", "Name;Mail", "Ann;ann@mx-one.test");
-                Assert.StartsWith("Error Reading CSV: The CVS File Doesn't contain an Email Column", app.Messages.Last());
+                Assert.StartsWith("Error Reading CSV: The CVS File Doesn't contain an Email Column", app.Messages[app.Messages.Count - 2]);
+                Assert.Equal("No Emails: No Emails Where Found! Please check your files", app.Messages.Last());
                 app.ImportLines("csv", "Name;Email", "Ann;no address");
                 Assert.Equal("No Emails: No Emails Where Found! Please check your files", app.Messages.Last());
                 app.ImportLines("csv", new[] { "Email" }.Concat(Enumerable.Repeat("ann@mx-one.test", 50000)).ToArray());
