@@ -11,6 +11,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Mail;
 using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -1058,8 +1059,9 @@ namespace SuperEmailValidator {
                         delegate { LblProcessedEmails.Text = _processedCounter.ToString(); });
                     _helpers.InvokeIfRequired(progressProcessed,
                         delegate { progressProcessed.Value1 = _processedCounter; });
+                    // At least 1, so a run where no row got a definite answer shows 0 % and not NaN.
                     var bouncePercentage =
-                        (_inValidCounter * 100.0) / (_total - (_catchCounter + _errorCounter + _skippedCounter));
+                        (_inValidCounter * 100.0) / Math.Max(1, _total - (_catchCounter + _errorCounter + _skippedCounter));
                     _helpers.InvokeIfRequired(lblBouncePerc,
                         delegate { lblBouncePerc.Text = bouncePercentage.ToString("0.00") + @" %"; });
                     _helpers.InvokeIfRequired(ProgressBounce,
@@ -1087,7 +1089,8 @@ namespace SuperEmailValidator {
             BtnImportCSV.Enabled = true;
             BtnImportTxt.Enabled = true;
             
-            if (_validationDone)
+            // A run that threw (the validator refused its key, say) is reported by its error.
+            if (_validationDone && e.Error == null)
             {
                 RadMessageBox.Show(this,
                     "Validation Done in: " + (_validateStopwatch.ElapsedMilliseconds / 1000) +
@@ -1099,7 +1102,7 @@ namespace SuperEmailValidator {
             }
             else
             {
-                RadMessageBox.Show(this, "Operation Stopped!", "Validation", MessageBoxButtons.OK,
+                RadMessageBox.Show(this, e.Error?.Message ?? "Operation Stopped!", "Validation", MessageBoxButtons.OK,
                     RadMessageIcon.Exclamation);
                 _helpers.InvokeIfRequired(BtnExport, delegate { BtnExport.Visible = true; });
                 _helpers.InvokeIfRequired(BtnViewResuts, delegate { BtnViewResuts.Visible = true; });
@@ -1109,8 +1112,8 @@ namespace SuperEmailValidator {
 
         /// <summary>
         /// Verifies every row of the table by the Email column using the validator's own threads.
-        /// Any exception is swallowed, so the worker always reaches its completion handler, which
-        /// reports the outcome by _validationDone.
+        /// Any exception is handed on to the worker, whose completion handler reports it instead
+        /// of the outcome by _validationDone.
         /// </summary>
         public void RunBulkVerifyAsync()
         {
@@ -1120,7 +1123,7 @@ namespace SuperEmailValidator {
             }
             catch
             {
-               // ignored
+               throw;
             }
         }
 
@@ -1217,6 +1220,7 @@ namespace SuperEmailValidator {
         /// note here, and VerifyIt is cleared so the validator does not check it. Such rows are
         /// counted as processed in this handler.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void valid_Verifying(object sender, VerifyingEventArgs e)
         {
             try
@@ -1252,6 +1256,7 @@ namespace SuperEmailValidator {
         /// branches apply only to rows that already carry those statuses. A Waiting row that fails
         /// at any level becomes Invalid.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void valid_Verified(object sender, VerifiedEventArgs e)
         {
             if (e.Reason != null)
