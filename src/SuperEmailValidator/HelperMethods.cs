@@ -9,14 +9,14 @@ namespace SuperEmailValidator
         public string Decode(string encodedData)
         {
             byte[] encodedDataAsBytes = Convert.FromBase64String(encodedData);
-            // ASCIIEncoding.UTF8 is the inherited Encoding.UTF8, so bytes are read as UTF-8,
-            // matching Encode. Input that is not valid Base64 throws FormatException.
-            return System.Text.ASCIIEncoding.UTF8.GetString(encodedDataAsBytes);
+            // Bytes are read as UTF-8, matching Encode. Input that is not valid Base64 throws
+            // FormatException.
+            return Encoding.UTF8.GetString(encodedDataAsBytes);
         }
 
         public string Encode(string s)
         {
-            byte[] encbuff = System.Text.ASCIIEncoding.UTF8.GetBytes(s);
+            byte[] encbuff = Encoding.UTF8.GetBytes(s);
             return Convert.ToBase64String(encbuff);
         }
 
@@ -32,7 +32,7 @@ namespace SuperEmailValidator
             action = delegate { actionStarted = true; givenAction(); };
             try
             {
-                if (HasMethod(control))
+                if (HasInvokeRequired(control))
                 {
                     if (control.InvokeRequired == true)
                     { control.Invoke(action); }
@@ -70,7 +70,7 @@ namespace SuperEmailValidator
             }
         }
 
-        private bool HasMethod(dynamic objectToCheck)
+        private bool HasInvokeRequired(dynamic objectToCheck)
         {
             try
             {
