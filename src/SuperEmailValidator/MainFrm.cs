@@ -73,8 +73,7 @@ namespace SuperEmailValidator {
                 var valid = new EmailAddressValidator("YOUR_MAILBEE_LICENSE_KEY");
                 valid.DnsServers.Autodetect();
                 valid.ValidationLevel = AddressValidationLevel.Syntax;
-                var validateResult = valid.Verify(email);
-                return validateResult == AddressValidationLevel.OK;
+                return valid.Verify(email) == AddressValidationLevel.OK;
             }
             catch (Exception)
             {
@@ -97,14 +96,13 @@ namespace SuperEmailValidator {
                 apiRequest.Timeout = 10000;
                 apiRequest.Method = "GET";
                 apiRequest.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
-                using (var webResponse = (HttpWebResponse) apiRequest.GetResponse())
+                using (var webResponse = apiRequest.GetResponse())
                 {
                     using (var stream = webResponse.GetResponseStream())
                     {
                         using (var reader = new StreamReader(stream ?? throw new InvalidOperationException()))
                         {
-                            var serviceResponse = reader.ReadToEnd();
-                            return serviceResponse;
+                            return reader.ReadToEnd();
                         }
                     }
                 }
@@ -120,8 +118,7 @@ namespace SuperEmailValidator {
         /// </summary>
         private static bool IsWindows10()
         {
-            var os = Environment.OSVersion;
-            return os.Version.Major >= 10;
+            return Environment.OSVersion.Version.Major >= 10;
         }
 
         /// <summary>
@@ -457,16 +454,14 @@ namespace SuperEmailValidator {
         private void backgroundWorkerCSVIMport_DoWork(object sender, DoWorkEventArgs e)
         {
             _preventClose = true;
-            int counter;
+            var counter = 0;
             using (var sr = new StreamReader(txtFilePath.Text))
             {
-                var i = 0;
                 while (sr.ReadLine() != null)
                 {
-                    i++;
+                    counter++;
                 }
 
-                counter = i;
                 sr.Close();
             }
 
@@ -660,16 +655,13 @@ namespace SuperEmailValidator {
         {
             _preventClose = true;
 
-            int counter;
+            var counter = 0;
             using (var sr = new StreamReader(txtFilePath.Text))
             {
-                var i = 0;
                 while (sr.ReadLine() != null)
                 {
-                    i++;
+                    counter++;
                 }
-
-                counter = i;
             }
 
             if (counter > 50000)
@@ -853,11 +845,9 @@ namespace SuperEmailValidator {
                 apiRequest.Headers.Add("Origin", "https://www.ultratools.com");
                 apiRequest.Headers.Add("Upgrade-Insecure-Requests", "1");
 
-                WebResponse webResponse = apiRequest.GetResponse();
-
-                using (var webStream = (HttpWebResponse) webResponse)
+                using (var webResponse = apiRequest.GetResponse())
                 {
-                    using (var stream = webStream.GetResponseStream())
+                    using (var stream = webResponse.GetResponseStream())
                     {
                         using (var reader = new StreamReader(stream ?? throw new InvalidOperationException()))
                         {
@@ -906,9 +896,7 @@ namespace SuperEmailValidator {
             try
             {
 
-                MailAddress addr = new MailAddress(email);
-
-                return addr.Host;
+                return new MailAddress(email).Host;
 
             }
             catch (Exception)
@@ -1117,14 +1105,7 @@ namespace SuperEmailValidator {
         /// </summary>
         public void RunBulkVerifyAsync()
         {
-            try
-            {
-                _valid.Verify(_emailsDataTable, EmailColumn);
-            }
-            catch
-            {
-               throw;
-            }
+            _valid.Verify(_emailsDataTable, EmailColumn);
         }
 
         private void BtnStartValidation_Click(object sender, EventArgs e)
@@ -1185,10 +1166,9 @@ namespace SuperEmailValidator {
             BtnStopValidation.Enabled = false;
             _validationRunning = false;
             _validationDone = false;
-            var emailVerifier = _valid;
-            if (emailVerifier.IsBusy)
+            if (_valid.IsBusy)
             {
-                emailVerifier.Abort();
+                _valid.Abort();
             }
         }
 
