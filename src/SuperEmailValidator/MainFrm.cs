@@ -56,7 +56,7 @@ namespace SuperEmailValidator {
         private bool _validationRunning;
         private bool _validationDone = true;
         private readonly Stopwatch _validateStopwatch = new Stopwatch();
-        private EmailAddressValidator _valid;
+        private EmailAddressValidator _validator;
 
         public MainFrm()
         {
@@ -70,10 +70,10 @@ namespace SuperEmailValidator {
             // validator counts as invalid.
             try
             {
-                var valid = new EmailAddressValidator("YOUR_MAILBEE_LICENSE_KEY");
-                valid.DnsServers.Autodetect();
-                valid.ValidationLevel = AddressValidationLevel.Syntax;
-                return valid.Verify(email) == AddressValidationLevel.OK;
+                var validator = new EmailAddressValidator("YOUR_MAILBEE_LICENSE_KEY");
+                validator.DnsServers.Autodetect();
+                validator.ValidationLevel = AddressValidationLevel.Syntax;
+                return validator.Verify(email) == AddressValidationLevel.OK;
             }
             catch (Exception)
             {
@@ -278,8 +278,8 @@ namespace SuperEmailValidator {
 
             try
             {
-                var dstr = AuthenticateUser("support@mirito.example", _helpers.Encode("YOUR_PASSWORD"), 5, 4.3);
-                dynamic results = JsonConvert.DeserializeObject(dstr);
+                var authResponse = AuthenticateUser("support@mirito.example", _helpers.Encode("YOUR_PASSWORD"), 5, 4.3);
+                dynamic results = JsonConvert.DeserializeObject(authResponse);
                 updateRequired = results.Rupdate;
                 if (results.EmVOnline == "OK")
                 {
@@ -419,19 +419,19 @@ namespace SuperEmailValidator {
 
         private void BtnImportCSV_Click(object sender, EventArgs e)
         {
-            var openFileDialog1 = new OpenFileDialog
+            var openFileDialog = new OpenFileDialog
             {
                 Filter = @"CSV files (*.csv)|*.csv",
                 FilterIndex = 2,
                 RestoreDirectory = true
             };
-            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
+            if (openFileDialog.ShowDialog() != DialogResult.OK) return;
             // All counters are reset, including the total, because the new import replaces the
             // table.
             ClearCounterValues();
             BtnImportCSV.Enabled = false;
             BtnImportTxt.Enabled = false;
-            txtFilePath.Text = openFileDialog1.FileName;
+            txtFilePath.Text = openFileDialog.FileName;
             SwitchLoading(true, "Analyzing File...");
 
             _emailsDataTable = new DataTable();
@@ -623,19 +623,19 @@ namespace SuperEmailValidator {
 
         private void BtnImportTxt_Click(object sender, EventArgs e)
         {
-            var openFileDialog1 = new OpenFileDialog
+            var openFileDialog = new OpenFileDialog
             {
                 Filter = @"TXT files (*.txt)|*.txt",
                 FilterIndex = 2,
                 RestoreDirectory = true
             };
-            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
+            if (openFileDialog.ShowDialog() != DialogResult.OK) return;
             BtnImportTxt.Enabled = false;
             ClearCounterValues();
 
             BtnImportCSV.Enabled = false;
             BtnImportTxt.Enabled = false;
-            txtFilePath.Text = openFileDialog1.FileName;
+            txtFilePath.Text = openFileDialog.FileName;
             SwitchLoading(true, "Analyzing File...");
             // Column 0 of the text import table is the email column.
             _emailColumnId = 0;
@@ -927,36 +927,36 @@ namespace SuperEmailValidator {
         /// first. The online engine relies on that list too, and it is filled here because turning
         /// the online engine on always unchecks MX mode.
         /// </summary>
-        private void backgroundWorkerValidate_DoWork_1(object sender, DoWorkEventArgs e)
+        private void backgroundWorkerValidate_DoWork(object sender, DoWorkEventArgs e)
         {
             _preventClose = true;
-            _valid = new EmailAddressValidator(Settings.Default.vkey);
-            _valid.DnsServers.Autodetect();
+            _validator = new EmailAddressValidator(Settings.Default.vkey);
+            _validator.DnsServers.Autodetect();
             // The HELO domain and From address come from the option boxes, which are empty while
             // the online engine is on.
-            _valid.HelloDomain = txtDomain.Text;
-            _valid.MailFrom = TxtFromAddress.Text;
+            _validator.HelloDomain = txtDomain.Text;
+            _validator.MailFrom = TxtFromAddress.Text;
             // UdpTimeout is in milliseconds, so each autodetected DNS server gets 5 seconds per
             // query.
-            foreach (DnsServer server in _valid.DnsServers)
+            foreach (DnsServer server in _validator.DnsServers)
             {
                 server.UdpTimeout = 5000;
             }
 
-            _valid.SmtpTimeout = Global.DefaultTimeout;
-            _valid.Verifying += valid_Verifying;
-            _valid.Verified += valid_Verified;
+            _validator.SmtpTimeout = Global.DefaultTimeout;
+            _validator.Verifying += validator_Verifying;
+            _validator.Verified += validator_Verified;
 
             // The designer limits this box to 1–50.
-            _valid.MaxThreadCount = (int)numericUpDownThreads.Value;
+            _validator.MaxThreadCount = (int)numericUpDownThreads.Value;
             
             if (SwitchOnlyMX.Checked)
             {
-                _valid.ValidationLevel = AddressValidationLevel.DnsQuery;
+                _validator.ValidationLevel = AddressValidationLevel.DnsQuery;
             }
             else
             {
-                _valid.ValidationLevel = AddressValidationLevel.SendAttempt;
+                _validator.ValidationLevel = AddressValidationLevel.SendAttempt;
                 _catchAllDomains.Clear();
                 // Runs on this worker thread before any address is checked, and the Stop button
                 // stays disabled until it returns.
@@ -1062,11 +1062,11 @@ namespace SuperEmailValidator {
             {
                 // Blocks until the validator has gone through the whole table or has been aborted.
                 // The counters are updated from its Verifying and Verified events.
-                RunBulkVerifyAsync();
+                RunBulkVerify();
             }
         }
 
-        private void backgroundWorkerValidate_RunWorkerCompleted_1(object sender, RunWorkerCompletedEventArgs e)
+        private void backgroundWorkerValidate_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             _validateStopwatch.Stop();
             _preventClose = false;
@@ -1103,9 +1103,9 @@ namespace SuperEmailValidator {
         /// Any exception is handed on to the worker, whose completion handler reports it instead
         /// of the outcome by _validationDone.
         /// </summary>
-        public void RunBulkVerifyAsync()
+        public void RunBulkVerify()
         {
-            _valid.Verify(_emailsDataTable, EmailColumn);
+            _validator.Verify(_emailsDataTable, EmailColumn);
         }
 
         private void BtnStartValidation_Click(object sender, EventArgs e)
@@ -1160,15 +1160,15 @@ namespace SuperEmailValidator {
         /// Stopped!" instead of the elapsed time. Clearing _validationRunning ends the online loop,
         /// and Abort ends a bulk run while the validator is busy.
         /// </summary>
-        private void BtnStopValidation_Click_1(object sender, EventArgs e)
+        private void BtnStopValidation_Click(object sender, EventArgs e)
         {
             SwitchLoading(true, "Stopping...");
             BtnStopValidation.Enabled = false;
             _validationRunning = false;
             _validationDone = false;
-            if (_valid.IsBusy)
+            if (_validator.IsBusy)
             {
-                _valid.Abort();
+                _validator.Abort();
             }
         }
 
@@ -1201,7 +1201,7 @@ namespace SuperEmailValidator {
         /// counted as processed in this handler.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
-        private void valid_Verifying(object sender, VerifyingEventArgs e)
+        private void validator_Verifying(object sender, VerifyingEventArgs e)
         {
             try
             {
@@ -1237,7 +1237,7 @@ namespace SuperEmailValidator {
         /// at any level becomes Invalid.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
-        private void valid_Verified(object sender, VerifiedEventArgs e)
+        private void validator_Verified(object sender, VerifiedEventArgs e)
         {
             if (e.Reason != null)
             {
@@ -1310,12 +1310,13 @@ namespace SuperEmailValidator {
                     break;
                 case AddressValidationLevel.SendAttempt:
                     // Only negative SMTP replies carry IsTransientError. Any other reason, or
-                    // none, leaves ee null, and the status-based branches below decide.
-                    var ee = e.Reason as IMailBeeNegativeSmtpResponseException;
-                    var isTransientErrorException = ee != null;
+                    // none, leaves negativeResponse null, and the status-based branches below
+                    // decide.
+                    var negativeResponse = e.Reason as IMailBeeNegativeSmtpResponseException;
+                    var isNegativeResponse = negativeResponse != null;
                     // A permanent SMTP rejection makes the address Invalid whatever the row held
                     // before.
-                    if (isTransientErrorException && !ee.IsTransientError)
+                    if (isNegativeResponse && !negativeResponse.IsTransientError)
                     {
                         newStatus = AddressStatus.Invalid;
                         _inValidCounter++;
@@ -1328,7 +1329,7 @@ namespace SuperEmailValidator {
                     {
                         // A transient reply on a previously Valid row is counted as skipped, which
                         // takes it out of the bounce denominator.
-                        if (isTransientErrorException)
+                        if (isNegativeResponse)
                         {
                             _skippedCounter++;
                             newStatus = AddressStatus.TryAgain;
@@ -1344,7 +1345,7 @@ namespace SuperEmailValidator {
                     }
                     else if (status == AddressStatus.TryAgain)
                     {
-                        if (isTransientErrorException)
+                        if (isNegativeResponse)
                         {
                             newStatus = AddressStatus.Warning;
                             e.Row[NoteColumn] =
@@ -1498,7 +1499,7 @@ namespace SuperEmailValidator {
             sw.Close();
         }
 
-        private void pictureBox2_Click_1(object sender, EventArgs e)
+        private void pictureBoxAd_Click(object sender, EventArgs e)
         {
             Process.Start(_adLink);
         }
@@ -1508,7 +1509,7 @@ namespace SuperEmailValidator {
             Process.Start("https://cyrotor.example");
         }
 
-        private void BtnTutorial_Click_1(object sender, EventArgs e)
+        private void BtnTutorial_Click(object sender, EventArgs e)
         {
             Process.Start("http://links.cyrotor.example/super-email-validator-v4-tutorial");
         }
@@ -1826,7 +1827,7 @@ namespace SuperEmailValidator {
             this.pictureBoxAd.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBoxAd.TabIndex = 60;
             this.pictureBoxAd.TabStop = false;
-            this.pictureBoxAd.Click += new System.EventHandler(this.pictureBox2_Click_1);
+            this.pictureBoxAd.Click += new System.EventHandler(this.pictureBoxAd_Click);
             // 
             // progressTotal
             // 
@@ -2139,7 +2140,7 @@ namespace SuperEmailValidator {
             this.BtnTutorial.Text = "   Documentation";
             this.BtnTutorial.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
             this.BtnTutorial.ThemeName = "Office2013Light";
-            this.BtnTutorial.Click += new System.EventHandler(this.BtnTutorial_Click_1);
+            this.BtnTutorial.Click += new System.EventHandler(this.BtnTutorial_Click);
             // 
             // BtnStopValidation
             // 
@@ -2153,7 +2154,7 @@ namespace SuperEmailValidator {
             this.BtnStopValidation.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
             this.BtnStopValidation.ThemeName = "Office2013Light";
             this.BtnStopValidation.Visible = false;
-            this.BtnStopValidation.Click += new System.EventHandler(this.BtnStopValidation_Click_1);
+            this.BtnStopValidation.Click += new System.EventHandler(this.BtnStopValidation_Click);
             // 
             // BtnStartValidation
             // 
@@ -2222,8 +2223,8 @@ namespace SuperEmailValidator {
             // 
             // backgroundWorkerValidate
             // 
-            this.backgroundWorkerValidate.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerValidate_DoWork_1);
-            this.backgroundWorkerValidate.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerValidate_RunWorkerCompleted_1);
+            this.backgroundWorkerValidate.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerValidate_DoWork);
+            this.backgroundWorkerValidate.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerValidate_RunWorkerCompleted);
             // 
             // timer1
             // 

@@ -121,7 +121,7 @@ namespace SuperEmailValidator.Tests
                 EmailAddressValidator.AcceptLicenseForTests = true;
                 app.Call("BtnStartValidation_Click", null, EventArgs.Empty);
                 App.WaitFor(() => app.Field<Label>("LblProcessedEmails").Text == "1");
-                app.Call("BtnStopValidation_Click_1", null, EventArgs.Empty);
+                app.Call("BtnStopValidation_Click", null, EventArgs.Empty);
                 App.WaitFor(() => !app.Field<System.ComponentModel.BackgroundWorker>("backgroundWorkerValidate").IsBusy);
                 Assert.Equal("Validation: Operation Stopped!", app.Messages.Last());
                 Assert.Contains("Waiting", app.Statuses());

@@ -60,7 +60,7 @@ namespace SuperEmailValidator.Tests
                 for (var i = 0; i < cases.Length; i++)
                 {
                     table.Rows[i]["VerificationResult"] = Enum.Parse(statusType, cases[i].before);
-                    app.Call("valid_Verified", null, new VerifiedEventArgs(table.Rows[i], cases[i].result, cases[i].reason));
+                    app.Call("validator_Verified", null, new VerifiedEventArgs(table.Rows[i], cases[i].result, cases[i].reason));
                 }
 
                 Assert.Equal(cases.Select(c => c.after), app.Statuses());
@@ -71,7 +71,7 @@ namespace SuperEmailValidator.Tests
 
                 app.Field<System.Collections.Generic.List<string>>("_catchAllDomains").Add("mx-one.test");
                 var verifying = new VerifyingEventArgs(table.Rows[0]);
-                app.Call("valid_Verifying", null, verifying);
+                app.Call("validator_Verifying", null, verifying);
                 Assert.False(verifying.VerifyIt);
                 Assert.Equal("Catchall", app.Statuses()[0]);
             }
